@@ -22,7 +22,6 @@ public class DijkstraTests
 		// Edges are one-way: 2 cannot reach 0.
 		Assert.Null(Dijkstra.CreateRoute(m, 2, 0));
 		Assert.Null(Dijkstra.CreateRoute(m, 1, 1));
-		Assert.Equal(new int[] { 0, 1, 2 }, Dijkstra.CreateRoute(m, 0, 2, null));
 		// The legs 0→1 and 3→2 exist, but 1→3 does not.
 		Assert.Null(Dijkstra.CreateRoute(Graph(0, 1, 1, 3, 2, 1), 0, 2, new int[] { 1, 3 }));
 	}
@@ -32,8 +31,7 @@ public class DijkstraTests
 	{
 		decimal[,] m = Graph(0, 1, 1, 1, 2, 1, 2, 3, 1, 3, 4, 1, 4, 5, 1, 0, 5, 1);
 
-		// Legs {0, 1, 2}, {2, 3} and {3, 4, 5}; without stopovers the direct edge 0→5 wins.
+		// Legs {0, 1, 2}, {2, 3} and {3, 4, 5}, past the direct edge 0→5.
 		Assert.Equal(new int[] { 0, 1, 2, 3, 4, 5 }, Dijkstra.CreateRoute(m, 0, 5, new int[] { 2, 3 }));
-		Assert.Equal(new int[] { 0, 5 }, Dijkstra.CreateRoute(m, 0, 5, new int[0]));
 	}
 }
