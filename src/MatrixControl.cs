@@ -126,16 +126,21 @@ public class MatrixControl : Panel
 
 	private void ApplyNewPath(object sender, System.EventArgs e)
 	{
+		decimal[,] parsed = new decimal[this.Cells.Length, this.Cells.Length];
 		for(int i = 0; i < this.Cells.Length; i++)
 		{
 			// The inner bound uses Cells.Length, relying on the grid being square.
 			for(int j = 0; j < this.Cells.Length; j++)
 			{
-				// int.Parse throws on empty or non-numeric text, aborting the apply with earlier
-				// cells already updated.
-				pathContainer[i, j] = int.Parse(this.Cells[i][j].Text);
+				// A cell without a number gets the focus, and nothing is applied.
+				if(!decimal.TryParse(this.Cells[i][j].Text, out parsed[i, j]))
+				{
+					this.Cells[i][j].Focus();
+					return;
+				}
 			}
 		}
+		Array.Copy(parsed, pathContainer, parsed.Length);
 
 		// Listeners receive the same array instance, so later applies change what they hold.
 		if(f != null) f(pathContainer);

@@ -46,7 +46,7 @@ public class View : Panel
 	{
 		base.OnPaint(e);
 
-		Pen p1 = new Pen(Color.Black);
+		Pen p1 = Pens.Black;
 		// These circles repeat the coordinates of p by hand, so moving a node means changing both
 		// places.
 		e.Graphics.DrawEllipse(p1, 5,  5+7*radius, radius, radius);

@@ -53,10 +53,16 @@ public class AppFormTests : IDisposable
 	{
 		Assert.NotEqual(Color.Black.ToArgb(), PixelBetweenNodes0And2().ToArgb());
 
-		Type(0, 2, "3");
+		// A fractional weight is kept; an empty cell stops the whole apply, with no cell stored.
+		Type(0, 2, (2.5m).ToString());
+		Type(3, 3, "");
+		Click(mc);
+		Assert.Equal(-1m, mc.pathContainer[0, 2]);
+
+		Type(3, 3, "-1");
 		Click(mc);
 
-		Assert.Equal(3m, mc.pathContainer[0, 2]);
+		Assert.Equal(2.5m, mc.pathContainer[0, 2]);
 		Assert.Equal(-1m, mc.pathContainer[2, 0]);
 		Assert.Equal(Color.Black.ToArgb(), PixelBetweenNodes0And2().ToArgb());
 	}
