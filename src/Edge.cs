@@ -1,5 +1,5 @@
 /// <summary>
-/// Edge holds no data and is not used by the shown code.
+/// Edge holds no data and is not used by the program yet.
 /// </summary>
 public class Edge
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Node is not used by the shown code; a weight of -1 marks it as unweighted.
+/// Node is not used by the program yet; a weight of -1 marks it as unweighted.
 /// </summary>
 public class Node
 {
